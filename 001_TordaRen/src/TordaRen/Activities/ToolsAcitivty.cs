@@ -7,8 +7,7 @@ using TordaRen.Classes;
 
 namespace TordaRen.Activities
 {
-    [Activity (Theme = "@android:style/Theme.NoTitleBar")]			
-	public class ToolsActivity : Activity
+	public partial class ToolsActivity : Activity
 	{
 		protected override void OnCreate (Bundle bundle)
 		{

@@ -15,16 +15,7 @@ namespace TordaRen.Activities
         ConfigChanges.ScreenSize | ConfigChanges.KeyboardHidden,
         Theme = "@android:style/Theme.NoTitleBar"
     )]
-    public class ToolsActivity : Activity
+    public partial class ToolsActivity : Activity
     {
-      
-        protected override void OnCreate(Bundle bundle)
-        {
-            base.OnCreate(bundle);
-            SetContentView(Resource.Layout.ToolsLayout);
-
-  
-
-        }
     }
 }

@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 
+[assembly: global::Android.Runtime.ResourceDesignerAttribute("TordaRen.Resource", IsApplication=true)]
+
 namespace TordaRen {
 	/// <summary>AAPT generated file from resource files</summary>
 	public class Resource {
@@ -42,7 +44,7 @@ namespace TordaRen {
 			public const int eulaButtonFrame = 2131099689;
 			
 			/// <summary>Id resource</summary>
-			public const int eulaContentDisplay = 2131099692;
+			public const int eulaContent = 2131099692;
 			
 			/// <summary>Id resource</summary>
 			public const int eulaContentFrame = 2131099687;
@@ -51,7 +53,7 @@ namespace TordaRen {
 			public const int eulaFrame = 2131099686;
 			
 			/// <summary>Id resource</summary>
-			public const int eulaTitleDisplay = 2131099688;
+			public const int eulaTitle = 2131099688;
 			
 			/// <summary>Id resource</summary>
 			public const int incDecFrame = 2131099652;
@@ -90,7 +92,7 @@ namespace TordaRen {
 			public const int quadIncDecTitleFrame = 2131099672;
 			
 			/// <summary>Id resource</summary>
-			public const int rejectButton = 2131099691;
+			public const int declineButton = 2131099691;
 			
 			/// <summary>Id resource</summary>
 			public const int resetCounterButton = 2131099712;
@@ -230,7 +232,7 @@ namespace TordaRen {
 			public const int CounterLayout = 2130903040;
 			
 			/// <summary>Layout resource</summary>
-			public const int EULA_UpdatesDialogueLayout = 2130903041;
+			public const int EulaDialog = 2130903041;
 			
 			/// <summary>Layout resource</summary>
 			public const int SettingsLayout = 2130903042;
@@ -242,7 +244,7 @@ namespace TordaRen {
 			public const int TabsLayout = 2130903044;
 			
 			/// <summary>Layout resource</summary>
-			public const int ToolsLayout = 2130903045;
+			public const int Tools = 2130903045;
 			
 			private Layout() {
 			}
@@ -253,16 +255,19 @@ namespace TordaRen {
 			public const int app_name = 2130968576;
 			
 			/// <summary>String resource</summary>
-			public const int eula = 2130968580;
+			public const int eula_text = 2130968580;
 			
 			/// <summary>String resource</summary>
-			public const int release = 2130968577;
+			public const int eula_title = 2130968581;
+			
+			/// <summary>String resource</summary>
+			public const int app_version_no = 2130968577;
 			
 			/// <summary>String resource</summary>
 			public const int updates = 2130968579;
 			
 			/// <summary>String resource</summary>
-			public const int version = 2130968578;
+			public const int app_version = 2130968578;
 			
 			private String() {
 			}
