@@ -55,25 +55,35 @@ namespace StandIn
             get { return activities.LastOrDefault(); }
         }
 
+        TabHost Host
+        {
+            get { return (Top as TabActivity)?.TabHost; }
+        }
+
         // The dialog, else the current tab's activity, else the activity.
         public Java.Lang.Object Front
         {
             get
             {
-                var host = (Top as TabActivity)?.TabHost;
+                var host = Host;
                 return (Java.Lang.Object)Top?.dialog ?? (host != null ? host.tabs[host.CurrentTab].activity : Top);
             }
         }
 
         IEnumerable<View> Views
         {
-            get { return ((Front as Dialog)?.content ?? (Front as Activity)?.content)?.All() ?? Enumerable.Empty<View>(); }
+            get
+            {
+                var front = Front;
+                return ((front as Dialog)?.content ?? (front as Activity)?.content)?.All() ?? Enumerable.Empty<View>();
+            }
         }
 
         // False when the view is disabled and so takes no tap.
         public bool Tap(string id)
         {
-            var view = Views.FirstOrDefault(v => v.Id != 0 && v.Id == AppResources.Id(app, id))
+            var resId = AppResources.Id(app, id);
+            var view = Views.FirstOrDefault(v => v.Id != 0 && v.Id == resId)
                 ?? throw new ArgumentException("No view " + id + " on this screen");
             if (!view.Enabled)
             {
@@ -85,7 +95,7 @@ namespace StandIn
 
         public void SelectTab(string indicator)
         {
-            var host = (Top as TabActivity)?.TabHost;
+            var host = Host;
             var tab = host?.tabs.FindIndex(t => t.indicator == indicator) ?? -1;
             if (tab < 0)
             {
@@ -106,7 +116,7 @@ namespace StandIn
             {
                 screen.AppendLine("== " + Top.dialog.title + " ==");
             }
-            var host = (Top as TabActivity)?.TabHost;
+            var host = Host;
             if (host != null)
             {
                 screen.AppendLine("tabs: " + string.Join(" ", host.tabs.Select(t => t == host.tabs[host.CurrentTab] ? "[" + t.indicator + "]" : t.indicator)));
