@@ -31,12 +31,10 @@ namespace TordaRen.Classes
         public static int SumOccurrences()
         {
             int sumValue = 0;
-            int iType;
 
             foreach (OccurrenceType ot in occurrenceList)
             {
-                iType = (int)ot;
-                sumValue += iType;
+                sumValue += (int)ot;
             }
             return sumValue;
         }
