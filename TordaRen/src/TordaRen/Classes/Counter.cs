@@ -5,7 +5,7 @@ namespace TordaRen.Classes
         private static int maxCount = 99999;
         private static int minCount = 0;
         private const int currentCountInitalValue = 0;
-        private static int currentCount = 0;
+        private static int currentCount = currentCountInitalValue;
 
         public static int MaxCount
         {
@@ -18,7 +18,7 @@ namespace TordaRen.Classes
         public static int CurrentCount
         {
             get { return currentCount; }
-            private set { currentCount = (value >= 0) ? value : currentCount; }
+            private set { currentCount = (value >= minCount) ? value : currentCount; }
         }
         public static int IncrementCounter(int incrementValue)
         {
@@ -39,7 +39,7 @@ namespace TordaRen.Classes
         }
         public static int ResetCounter()
         {
-            CurrentCount = 0;
+            CurrentCount = currentCountInitalValue;
             return CurrentCount;
         }
         private static bool validIncrement(int incrementValue)
