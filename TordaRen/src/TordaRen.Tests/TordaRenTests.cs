@@ -11,13 +11,13 @@ using Xunit;
 
 namespace TordaRen.Tests
 {
-    public class JobsTests : IDisposable
+    public class TordaRenTests : IDisposable
     {
         readonly string data = Path.Combine(Path.GetTempPath(), "TordaRen.Tests", Guid.NewGuid().ToString());
         readonly StringWriter output = new StringWriter();
         readonly TextWriter console = Console.Out;
 
-        public JobsTests()
+        public TordaRenTests()
         {
             Environment.SetEnvironmentVariable("ANDROID_DATA", data);
             Console.SetOut(output);
